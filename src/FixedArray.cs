@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 
 namespace FFmpeg.AutoGen
@@ -28,6 +29,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
+        [UnscopedRef]
         public ref _AVRational this[int i]
         {
             get
@@ -40,6 +42,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
+        [UnscopedRef]
         public ref _AVRational this[uint i]
         {
             get
@@ -76,7 +79,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public unsafe Span<_AVRational> AsSpan()
+        public readonly unsafe Span<_AVRational> AsSpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -84,7 +87,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public unsafe ReadOnlySpan<_AVRational> AsReadOnlySpan()
+        public readonly unsafe ReadOnlySpan<_AVRational> AsReadOnlySpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -92,12 +95,14 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public static implicit operator Span<_AVRational>(_AVRational_array2 array)
+        public static implicit operator Span<_AVRational>(in _AVRational_array2 array)
         {
+            // The array comes by reference and AsSpan is readonly, so the span views the caller's own
+            // slots, not a copy that is gone once the operator returns.
             return array.AsSpan();
         }
 
-        public static implicit operator ReadOnlySpan<_AVRational>(_AVRational_array2 array)
+        public static implicit operator ReadOnlySpan<_AVRational>(in _AVRational_array2 array)
         {
             return array.AsReadOnlySpan();
         }
@@ -147,6 +152,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
+        [UnscopedRef]
         public ref _AVComponentDescriptor this[int i]
         {
             get
@@ -160,6 +166,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
+        [UnscopedRef]
         public ref _AVComponentDescriptor this[uint i]
         {
             get
@@ -196,7 +203,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public unsafe Span<_AVComponentDescriptor> AsSpan()
+        public readonly unsafe Span<_AVComponentDescriptor> AsSpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -204,7 +211,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public unsafe ReadOnlySpan<_AVComponentDescriptor> AsReadOnlySpan()
+        public readonly unsafe ReadOnlySpan<_AVComponentDescriptor> AsReadOnlySpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -212,12 +219,12 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public static implicit operator Span<_AVComponentDescriptor>(_AVComponentDescriptor_array4 array)
+        public static implicit operator Span<_AVComponentDescriptor>(in _AVComponentDescriptor_array4 array)
         {
             return array.AsSpan();
         }
 
-        public static implicit operator ReadOnlySpan<_AVComponentDescriptor>(_AVComponentDescriptor_array4 array)
+        public static implicit operator ReadOnlySpan<_AVComponentDescriptor>(in _AVComponentDescriptor_array4 array)
         {
             return array.AsReadOnlySpan();
         }
@@ -363,7 +370,7 @@ namespace FFmpeg.AutoGen
         /// The span is typed as Span&lt;IntPtr&gt; rather than a span of __cl_mem* because pointer
         /// types cannot be generic type arguments. Each IntPtr holds one slot's address.
         /// </summary>
-        public Span<IntPtr> AsSpan()
+        public readonly Span<IntPtr> AsSpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -371,7 +378,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public ReadOnlySpan<IntPtr> AsReadOnlySpan()
+        public readonly ReadOnlySpan<IntPtr> AsReadOnlySpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -453,12 +460,14 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public static implicit operator Span<IntPtr>(__cl_mem_ptrArray8 array)
+        public static implicit operator Span<IntPtr>(in __cl_mem_ptrArray8 array)
         {
+            // The array comes by reference and AsSpan is readonly, so the span views the caller's own
+            // slots, not a copy that is gone once the operator returns.
             return array.AsSpan();
         }
 
-        public static implicit operator ReadOnlySpan<IntPtr>(__cl_mem_ptrArray8 array)
+        public static implicit operator ReadOnlySpan<IntPtr>(in __cl_mem_ptrArray8 array)
         {
             return array.AsReadOnlySpan();
         }
@@ -597,7 +606,7 @@ namespace FFmpeg.AutoGen
         /// The span is typed as Span&lt;IntPtr&gt; because pointer types cannot be generic type
         /// arguments. There is one IntPtr per slot, eight in all.
         /// </summary>
-        public Span<IntPtr> AsSpan()
+        public readonly Span<IntPtr> AsSpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -605,7 +614,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public ReadOnlySpan<IntPtr> AsReadOnlySpan()
+        public readonly ReadOnlySpan<IntPtr> AsReadOnlySpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -684,12 +693,12 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public static implicit operator Span<IntPtr>(_AVBufferRef_ptrArray8 array)
+        public static implicit operator Span<IntPtr>(in _AVBufferRef_ptrArray8 array)
         {
             return array.AsSpan();
         }
 
-        public static implicit operator ReadOnlySpan<IntPtr>(_AVBufferRef_ptrArray8 array)
+        public static implicit operator ReadOnlySpan<IntPtr>(in _AVBufferRef_ptrArray8 array)
         {
             return array.AsReadOnlySpan();
         }
@@ -825,7 +834,7 @@ namespace FFmpeg.AutoGen
         /// The span is typed as Span&lt;IntPtr&gt; because pointer types cannot be generic type
         /// arguments. There is one IntPtr per slot, eight in all.
         /// </summary>
-        public Span<IntPtr> AsSpan()
+        public readonly Span<IntPtr> AsSpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -833,7 +842,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public ReadOnlySpan<IntPtr> AsReadOnlySpan()
+        public readonly ReadOnlySpan<IntPtr> AsReadOnlySpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -912,12 +921,12 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public static implicit operator Span<IntPtr>(_VkDeviceMemory_T_ptrArray8 array)
+        public static implicit operator Span<IntPtr>(in _VkDeviceMemory_T_ptrArray8 array)
         {
             return array.AsSpan();
         }
 
-        public static implicit operator ReadOnlySpan<IntPtr>(_VkDeviceMemory_T_ptrArray8 array)
+        public static implicit operator ReadOnlySpan<IntPtr>(in _VkDeviceMemory_T_ptrArray8 array)
         {
             return array.AsReadOnlySpan();
         }
@@ -970,6 +979,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
+        [UnscopedRef]
         public ref _VkFormat this[int i]
         {
             get
@@ -982,6 +992,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
+        [UnscopedRef]
         public ref _VkFormat this[uint i]
         {
             get
@@ -1016,7 +1027,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public unsafe Span<_VkFormat> AsSpan()
+        public readonly unsafe Span<_VkFormat> AsSpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -1024,7 +1035,7 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public unsafe ReadOnlySpan<_VkFormat> AsReadOnlySpan()
+        public readonly unsafe ReadOnlySpan<_VkFormat> AsReadOnlySpan()
         {
             fixed (void* pThis = &_0)
             {
@@ -1032,12 +1043,12 @@ namespace FFmpeg.AutoGen
             }
         }
 
-        public static implicit operator Span<_VkFormat>(_VkFormat_array8 array)
+        public static implicit operator Span<_VkFormat>(in _VkFormat_array8 array)
         {
             return array.AsSpan();
         }
 
-        public static implicit operator ReadOnlySpan<_VkFormat>(_VkFormat_array8 array)
+        public static implicit operator ReadOnlySpan<_VkFormat>(in _VkFormat_array8 array)
         {
             return array.AsReadOnlySpan();
         }
