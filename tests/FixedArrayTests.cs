@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using FFmpeg.AutoGen;
 using Xunit;
 
 namespace FFmpeg.AutoGen.Tests
