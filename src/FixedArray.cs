@@ -293,7 +293,7 @@ namespace FFmpeg.AutoGen
                 {
                     // Reading the fields as void** works because every field is a pointer of the
                     // same width, so slot i lies i pointer-widths after _0.
-                    return (void*)((void**)pThis)[i];
+                    return ((void**)pThis)[i];
                 }
             }
 
@@ -316,7 +316,7 @@ namespace FFmpeg.AutoGen
 
                 fixed (void* pThis = &_0)
                 {
-                    return (void*)((void**)pThis)[i];
+                    return ((void**)pThis)[i];
                 }
             }
 
@@ -529,7 +529,7 @@ namespace FFmpeg.AutoGen
                 {
                     // Every field is one pointer wide, so slot i lies i pointer-widths after _0
                     // whatever the pointee type.
-                    return (void*)((void**)pThis)[i];
+                    return ((void**)pThis)[i];
                 }
             }
 
@@ -552,7 +552,7 @@ namespace FFmpeg.AutoGen
 
                 fixed (void* pThis = &_0)
                 {
-                    return (void*)((void**)pThis)[i];
+                    return ((void**)pThis)[i];
                 }
             }
 
@@ -758,7 +758,7 @@ namespace FFmpeg.AutoGen
                 {
                     // Every field is one pointer wide, so slot i lies i pointer-widths after _0
                     // whatever the pointee type.
-                    return (void*)((void**)pThis)[i];
+                    return ((void**)pThis)[i];
                 }
             }
 
@@ -781,7 +781,7 @@ namespace FFmpeg.AutoGen
 
                 fixed (void* pThis = &_0)
                 {
-                    return (void*)((void**)pThis)[i];
+                    return ((void**)pThis)[i];
                 }
             }
 
