@@ -15,9 +15,9 @@ namespace FFmpeg.AutoGen
         private _AVRational _1;
 
         /// <summary>
-        /// Size, Length, the field count and the bound in both CheckIndex overloads must all stay
-        /// equal. Changing one alone makes indexing, ToArray or the spans cover the wrong number of
-        /// slots.
+        /// Size must stay equal to the field count. Length, both CheckIndex overloads, ToArray and
+        /// the spans all take their bound from it, so a wrong Size makes them cover the wrong
+        /// number of slots.
         /// </summary>
         public static readonly int Size = 2;
 
@@ -25,7 +25,7 @@ namespace FFmpeg.AutoGen
         {
             get
             {
-                return 2;
+                return Size;
             }
         }
 
@@ -55,9 +55,9 @@ namespace FFmpeg.AutoGen
 
         public _AVRational[] ToArray()
         {
-            var arr = new _AVRational[2];
+            var arr = new _AVRational[Size];
 
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < Size; i++)
             {
                 arr[i] = this[i];
             }
@@ -83,7 +83,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new Span<_AVRational>(pThis, 2);
+                return new Span<_AVRational>(pThis, Size);
             }
         }
 
@@ -91,7 +91,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new ReadOnlySpan<_AVRational>(pThis, 2);
+                return new ReadOnlySpan<_AVRational>(pThis, Size);
             }
         }
 
@@ -111,7 +111,7 @@ namespace FFmpeg.AutoGen
         {
             // Casting to uint folds the negative case into the same compare. For example, -1
             // becomes 4294967295, which is not below 2, so it throws just as 2 does.
-            if ((uint)index >= 2U)
+            if ((uint)index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -119,7 +119,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(uint index)
         {
-            if (index >= 2U)
+            if (index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -140,7 +140,7 @@ namespace FFmpeg.AutoGen
         private _AVComponentDescriptor _3;
 
         /// <summary>
-        /// Size, Length, the four fields and the CheckIndex bound must stay in agreement.
+        /// Size must match the four fields, since Length, CheckIndex, ToArray and the spans use it.
         /// </summary>
         public static readonly int Size = 4;
 
@@ -148,7 +148,7 @@ namespace FFmpeg.AutoGen
         {
             get
             {
-                return 4;
+                return Size;
             }
         }
 
@@ -179,9 +179,9 @@ namespace FFmpeg.AutoGen
 
         public _AVComponentDescriptor[] ToArray()
         {
-            var arr = new _AVComponentDescriptor[4];
+            var arr = new _AVComponentDescriptor[Size];
 
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Size; i++)
             {
                 arr[i] = this[i];
             }
@@ -207,7 +207,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new Span<_AVComponentDescriptor>(pThis, 4);
+                return new Span<_AVComponentDescriptor>(pThis, Size);
             }
         }
 
@@ -215,7 +215,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new ReadOnlySpan<_AVComponentDescriptor>(pThis, 4);
+                return new ReadOnlySpan<_AVComponentDescriptor>(pThis, Size);
             }
         }
 
@@ -233,7 +233,7 @@ namespace FFmpeg.AutoGen
         {
             // A negative index wraps to a large unsigned value, so this single compare rejects
             // both negative values and values from 4 up.
-            if ((uint)index >= 4U)
+            if ((uint)index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -241,7 +241,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(uint index)
         {
-            if (index >= 4U)
+            if (index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -271,7 +271,8 @@ namespace FFmpeg.AutoGen
         private __cl_mem* _7;
 
         /// <summary>
-        /// Size, Length, the eight pointer fields and the CheckIndex bound must stay in agreement.
+        /// Size must match the eight pointer fields, since Length, CheckIndex, ToArray and the spans
+        /// use it.
         /// </summary>
         public static readonly int Size = 8;
 
@@ -279,7 +280,7 @@ namespace FFmpeg.AutoGen
         {
             get
             {
-                return 8;
+                return Size;
             }
         }
 
@@ -333,9 +334,9 @@ namespace FFmpeg.AutoGen
 
         readonly void*[] IFixedPtrArray.ToArray()
         {
-            var arr = new void*[8];
+            var arr = new void*[Size];
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Size; i++)
             {
                 arr[i] = this[i];
             }
@@ -374,7 +375,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new Span<IntPtr>(pThis, 8);
+                return new Span<IntPtr>(pThis, Size);
             }
         }
 
@@ -382,7 +383,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new ReadOnlySpan<IntPtr>(pThis, 8);
+                return new ReadOnlySpan<IntPtr>(pThis, Size);
             }
         }
 
@@ -436,9 +437,9 @@ namespace FFmpeg.AutoGen
 
         public readonly __cl_mem*[] ToArray()
         {
-            var arr = new __cl_mem*[8];
+            var arr = new __cl_mem*[Size];
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Size; i++)
             {
                 // Only the pointer values are copied into the new array, not the objects they
                 // point to.
@@ -476,7 +477,7 @@ namespace FFmpeg.AutoGen
         {
             // A negative index wraps to a large unsigned value, so this single compare rejects
             // both negative values and values from 8 up.
-            if ((uint)index >= 8U)
+            if ((uint)index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -484,7 +485,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(uint index)
         {
-            if (index >= 8U)
+            if (index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -515,7 +516,7 @@ namespace FFmpeg.AutoGen
         {
             get
             {
-                return 8;
+                return Size;
             }
         }
 
@@ -569,9 +570,9 @@ namespace FFmpeg.AutoGen
 
         readonly void*[] IFixedPtrArray.ToArray()
         {
-            var arr = new void*[8];
+            var arr = new void*[Size];
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Size; i++)
             {
                 arr[i] = this[i];
             }
@@ -610,7 +611,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new Span<IntPtr>(pThis, 8);
+                return new Span<IntPtr>(pThis, Size);
             }
         }
 
@@ -618,7 +619,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new ReadOnlySpan<IntPtr>(pThis, 8);
+                return new ReadOnlySpan<IntPtr>(pThis, Size);
             }
         }
 
@@ -672,9 +673,9 @@ namespace FFmpeg.AutoGen
 
         public readonly _AVBufferRef*[] ToArray()
         {
-            var arr = new _AVBufferRef*[8];
+            var arr = new _AVBufferRef*[Size];
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Size; i++)
             {
                 // Only the pointer values are copied, not the objects they point to.
                 arr[i] = this[i];
@@ -705,7 +706,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(int index)
         {
-            if ((uint)index >= 8U)
+            if ((uint)index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -713,7 +714,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(uint index)
         {
-            if (index >= 8U)
+            if (index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -744,7 +745,7 @@ namespace FFmpeg.AutoGen
         {
             get
             {
-                return 8;
+                return Size;
             }
         }
 
@@ -798,9 +799,9 @@ namespace FFmpeg.AutoGen
 
         readonly void*[] IFixedPtrArray.ToArray()
         {
-            var arr = new void*[8];
+            var arr = new void*[Size];
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Size; i++)
             {
                 arr[i] = this[i];
             }
@@ -838,7 +839,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new Span<IntPtr>(pThis, 8);
+                return new Span<IntPtr>(pThis, Size);
             }
         }
 
@@ -846,7 +847,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new ReadOnlySpan<IntPtr>(pThis, 8);
+                return new ReadOnlySpan<IntPtr>(pThis, Size);
             }
         }
 
@@ -900,9 +901,9 @@ namespace FFmpeg.AutoGen
 
         public readonly _VkDeviceMemory_T*[] ToArray()
         {
-            var arr = new _VkDeviceMemory_T*[8];
+            var arr = new _VkDeviceMemory_T*[Size];
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Size; i++)
             {
                 // Only the pointer values are copied, not the objects they point to.
                 arr[i] = this[i];
@@ -933,7 +934,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(int index)
         {
-            if ((uint)index >= 8U)
+            if ((uint)index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -941,7 +942,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(uint index)
         {
-            if (index >= 8U)
+            if (index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -975,7 +976,7 @@ namespace FFmpeg.AutoGen
         {
             get
             {
-                return 8;
+                return Size;
             }
         }
 
@@ -1005,9 +1006,9 @@ namespace FFmpeg.AutoGen
 
         public _VkFormat[] ToArray()
         {
-            var arr = new _VkFormat[8];
+            var arr = new _VkFormat[Size];
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Size; i++)
             {
                 arr[i] = this[i];
             }
@@ -1031,7 +1032,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new Span<_VkFormat>(pThis, 8);
+                return new Span<_VkFormat>(pThis, Size);
             }
         }
 
@@ -1039,7 +1040,7 @@ namespace FFmpeg.AutoGen
         {
             fixed (void* pThis = &_0)
             {
-                return new ReadOnlySpan<_VkFormat>(pThis, 8);
+                return new ReadOnlySpan<_VkFormat>(pThis, Size);
             }
         }
 
@@ -1055,7 +1056,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(int index)
         {
-            if ((uint)index >= 8U)
+            if ((uint)index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
@@ -1063,7 +1064,7 @@ namespace FFmpeg.AutoGen
 
         private static void CheckIndex(uint index)
         {
-            if (index >= 8U)
+            if (index >= (uint)Size)
             {
                 throw new ArgumentOutOfRangeException();
             }
